@@ -351,7 +351,7 @@ namespace Ixverio
             strSql = "select s.sname, t.tiku_nm, s.tiku_no, s.sno, s.kind, s.ippo_flag, 0, s.item, 0, s.rank ";
             if (taikai == 0)
             {
-                strSql = strSql + " from " + InTblSchool + "s, tiku t ";
+                strSql = strSql + " from " + InTblSchool + " s, tiku t ";
             }
             else
             {
