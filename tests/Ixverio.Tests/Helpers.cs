@@ -73,9 +73,12 @@ namespace Ixverio.Tests
         {
             var cols = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
             return Enumerable.Range(0, Grid.RowCount - 1)
-                .Select(r => string.Join(" | ", cols.Select(c => Convert.ToString(Grid[c.Index, r].Value).Trim())))
+                .Select(r => string.Join(" | ", cols.Select(c => Convert.ToString(Grid[c.Index, r].Value).Trim())).TrimEnd())
                 .ToArray();
         }
+
+        /// <summary>グリッドの表示列 i の値を行ごとに</summary>
+        protected string[] Column(int i) => Rows().Select(r => r.Split('|')[i].Trim()).ToArray();
 
         /// <summary>
         /// 次に開くモーダルのフォームを閉じて、閉じる前にその中身を渡す
