@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -17,6 +18,7 @@ namespace Ixverio.Tests
     {
         protected readonly string DbPath = Path.Combine(Path.GetTempPath(), "ixverio-" + Guid.NewGuid().ToString("N") + ".db");
         protected readonly MainForm Form;
+        private readonly List<Timer> timers = new List<Timer>();
 
         protected FormTest()
         {
@@ -38,6 +40,7 @@ namespace Ixverio.Tests
 
         public void Dispose()
         {
+            timers.ForEach(t => t.Dispose());
             Form.Conn.Close();
             Form.Dispose();
             File.Delete(DbPath);
@@ -83,9 +86,10 @@ namespace Ixverio.Tests
         /// <summary>
         /// 次に開くモーダルのフォームを閉じて、閉じる前にその中身を渡す
         /// </summary>
-        protected static void WhenShown<T>(Action<T> read) where T : Form
+        protected void WhenShown<T>(Action<T> read) where T : Form
         {
             var timer = new Timer { Interval = 50 };
+            timers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !(f is MainForm));
@@ -98,7 +102,7 @@ namespace Ixverio.Tests
         }
 
         /// <summary>次に出るメッセージボックスの本文を返す関数 (閉じてから読む)</summary>
-        protected static Func<string> WhenMessage()
+        protected Func<string> WhenMessage()
         {
             string text = null;
             WhenShown<Form>(f =>
