@@ -261,6 +261,8 @@ namespace Ixverio
             cmGrid.EditGrid(gridSeason, com, sql, Grid1, kensaku, hsSno, col, hsTiku, hsSeq,
                 cmSql.InLkoumei, cmSql.InLtiku, cmSql.InWin, cmSql.InVic, cmSql.InEnt,
                 lblSeiseki, hsLocalTiku, chkLast.Checked, string.Empty);
+            // 並べ替えで右端の列へ動いた表示を先頭の列に戻す
+            Grid1.CurrentCell = Grid1[0, 0];
         }
 
         /// <summary>
