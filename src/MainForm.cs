@@ -258,6 +258,12 @@ namespace Ixverio
         /// </summary>
         private void ShowGrid(MakeSql cmSql, string sql, int col, Hashtable hsSno)
         {
+            // 入力値はSQLに埋め込まず、パラメータとして渡す
+            com.Parameters.Clear();
+            foreach (DictionaryEntry param in cmSql.Param)
+            {
+                com.Parameters.AddWithValue((string)param.Key, param.Value);
+            }
             cmGrid.EditGrid(gridSeason, com, sql, Grid1, kensaku, hsSno, col, hsTiku, hsSeq,
                 cmSql.InLkoumei, cmSql.InLtiku, cmSql.InWin, cmSql.InVic, cmSql.InEnt,
                 lblSeiseki, hsLocalTiku, chkLast.Checked, string.Empty);

@@ -245,6 +245,10 @@ namespace Ixverio
             get;
             set;
         }
+        /// <summary>
+        /// SQLのパラメータ (名前→入力値)。SQLを実行するコマンドに渡す
+        /// </summary>
+         public System.Collections.Hashtable Param { get; } = new System.Collections.Hashtable();
         #endregion
         #region SQL文作成メソッド
          public string SqlLocalTiku()
@@ -420,7 +424,8 @@ namespace Ixverio
                         strSql = strSql + " and s.tiku_no = " + InLtiku2;
                         if (InTaikaiNo1 != "")
                         {
-                            strSql = strSql + " and s.taikai_no = " + InTaikaiNo1;
+                            strSql = strSql + " and s.taikai_no = @TaikaiNo1";
+                            Param["@TaikaiNo1"] = InTaikaiNo1;
                         }
                     }
                 }
@@ -437,11 +442,13 @@ namespace Ixverio
             {
                 if (InTaikai == 4 || InTaikai == 5)
                 {
-                    strSql = strSql + " and s.nen = " + InNendo1;
+                    strSql = strSql + " and s.nen = @Nendo1";
+                    Param["@Nendo1"] = InNendo1;
                 }
                 else
                 {
-                    strSql = strSql + " and s.taikai_no = " + InTaikaiNo1;
+                    strSql = strSql + " and s.taikai_no = @TaikaiNo1";
+                    Param["@TaikaiNo1"] = InTaikaiNo1;
                 }
             }
             
@@ -1045,11 +1052,13 @@ namespace Ixverio
             {
                 if (InRdiHani2)//1:指定のみ
                 {
-                    strSql = strSql + " and taikai_no=" + InTaikaiNo1;
+                    strSql = strSql + " and taikai_no = @TaikaiNo1";
+                    Param["@TaikaiNo1"] = InTaikaiNo1;
                 }
                 if (InRdiHani3)//２：以降
                 {
-                    strSql = strSql + " and taikai_no >= " + InTaikaiNo1;
+                    strSql = strSql + " and taikai_no >= @TaikaiNo1";
+                    Param["@TaikaiNo1"] = InTaikaiNo1;
                 }
                 if (InRdiHani4)//３：指定範囲
                 {
@@ -1917,13 +1926,13 @@ namespace Ixverio
                 switch (InSeiseki)
                 {
                     case 1:
-                        spKaisen = " and y.kaisen in ('Q','S','F') ";
+                        spKaisen += " and y.kaisen in ('Q','S','F') ";
                         break;
                     case 2:
-                        spKaisen = " and y.kaisen in ('S','F') ";
+                        spKaisen += " and y.kaisen in ('S','F') ";
                         break;
                     case 3:
-                        spKaisen = " and y.kaisen = 'F' ";
+                        spKaisen += " and y.kaisen = 'F' ";
                         break;
                 }
             }

@@ -22,13 +22,18 @@ namespace Ixverio.Tests
         [InlineData("秋季地区大会", "全て", null, "2018", new[] { "2018 | 埼玉 | 浦和東", "2018 | 東京 | 東京第一", "2018 | 神奈川 | 横浜中央" })]
         [InlineData("選手権", "西東京", null, "", new[] { "100 | 西東京 | 西東京学院", "101 | 西東京 | 西東京学院" })]
         [InlineData("地方大会", "東京", "多摩工", "", new[] { "100 | 西東京 | 多摩工", "101 | 西東京 | 多摩工" })]
+        [InlineData("選抜", "全て", null, "", new string[0])]
+        [InlineData("秋季地区大会", "全て", null, "", new string[0])]
+        [InlineData("地方大会", "東京", null, "100回", new string[0])]
         public void RepresentativesFollowTheEditionOrTheChoice(string taikai, string tiku, string koumei, string hani, string[] rows)
         {
             Choose(taikai, tiku, koumei);
             Ctl<TextBox>("txtHani1").Text = hani;
+            var text = WhenMessage();
             Click("btnDaihyo");
 
             Assert.Equal(rows, Rows());
+            Assert.Equal(rows.Length == 0, text() != null);
         }
 
         [Fact]

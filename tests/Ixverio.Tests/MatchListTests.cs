@@ -88,7 +88,7 @@ namespace Ixverio.Tests
         [InlineData("秋季都道府県大会", null, 3, "2勝2敗0分")]
         [InlineData("春季都道府県大会", null, 2, "1勝2敗1分")]
         [InlineData("地方大会", null, 9, "")]
-        [InlineData("全大会", "東京第一", 6, "")]
+        [InlineData("全大会", "東京第一", 7, "")]
         public void EachTournamentListsItsGamesAndRecord(string taikai, string koumei, int rows, string record)
         {
             Choose(taikai, "東京", koumei);
@@ -123,18 +123,31 @@ namespace Ixverio.Tests
             Assert.Equal(new[] { "決勝", "1回戦" }, Column(2));
         }
 
-        [Fact]
-        public void EmptyResultTellsSoAndLeavesTheGridEmpty()
+        /// <summary>範囲の欄の値はSQLのパラメータになる (数字でなければ該当なし)</summary>
+        [Theory]
+        [InlineData("rdiHani2", "99")]
+        [InlineData("rdiHani3", "")]
+        public void EmptyResultTellsSoAndLeavesTheGridEmpty(string hani, string taikaiNo)
         {
             Choose("選手権", "東京");
-            Ctl<RadioButton>("rdiHani2").Checked = true;
-            Ctl<TextBox>("txtHani1").Text = "99";
+            Ctl<RadioButton>(hani).Checked = true;
+            Ctl<TextBox>("txtHani1").Text = taikaiNo;
             var text = WhenMessage();
 
             Click("btnKensaku");
 
             Assert.Equal("該当データがありません。", text());
             Assert.Empty(Rows());
+        }
+
+        [Fact]
+        public void RoundOfAllGamesLeavesOutLocalBlockGames()
+        {
+            Choose("全大会", "東京", "東京第一");
+            Ctl<ComboBox>("cmbSeiseki").SelectedIndex = 3;
+            Click("btnKensaku");
+
+            Assert.Equal(new[] { "2018 | 第90回選抜 | 決勝 | 大阪商 | 5 -  4 | 東京第一 |", "2018 | 第100回地方大会 | 決勝 | 東京第一 | 4 -  3 | 東京第二 |" }, Rows());
         }
 
         /// <summary>MakeSqlの範囲と絞り込みの条件 (選手権・東京の7試合から)</summary>
