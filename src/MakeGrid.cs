@@ -434,6 +434,11 @@ namespace Ixverio
 							grid1[15, i].Value = 0;
 							grid1[16, i].Value = 0;
 							grid1[17, i].Value = 0;
+							// 成績のない学校も EditGrid が勝利数などの条件と比べるので、0 にしておく
+							grid1[22, i].Value = 0;
+							grid1[24, i].Value = 0;
+							grid1[26, i].Value = 0;
+							grid1[27, i].Value = 0;
 
 							hsSno.Add(wk_sch_no, i);
 

@@ -74,6 +74,18 @@ namespace Ixverio.Tests
             Assert.Equal(first, Rows()[0]);
         }
 
+        /// <summary>地区を選ばない春秋の学校別通算は、成績のない学校ばかりで該当なし</summary>
+        [Fact]
+        public void SpringAndAutumnSchoolTotalsWithoutADistrictTellThereIsNoData()
+        {
+            Choose("秋季地区大会");
+            var text = WhenMessage();
+            Click("btnGakkoubetu");
+
+            Assert.Equal("該当データがありません。", text());
+            Assert.Empty(Rows());
+        }
+
         /// <summary>勝利数の条件を満たす学校だけが残る。満たす学校がなければ全校を残す</summary>
         [Theory]
         [InlineData(2, new[] { "西東京学院" })]
