@@ -28,7 +28,9 @@ namespace Ixverio
 
         public override void OnEndPage(PdfWriter writer, Document document)
         {
-            String vs_New_Line = new String('\n', 96);
+            // 著作権表示がページの下端に来るよう、フッターの上端から下端までの行数だけ改行する
+            // (ページ番号と著作権表示の2行、セルの余白の分として2行を除く)
+            String vs_New_Line = new String('\n', (int)((document.PageSize.Height - 37f) / fnt.Size) - 4);
 
             PdfPTable tabFoot = new PdfPTable(1);
             // WriteSelectedRows needs a total width; without it, nothing is written.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Xunit;
 
@@ -59,6 +60,36 @@ namespace Ixverio.Tests
             Assert.Contains(Encode("浦和東"), page);
             reader.Close();
             File.Delete(path);
+        }
+
+        /// <summary>フォントが大きくても、フッターの著作権表示はページの中に出る</summary>
+        [Fact]
+        public void FooterCopyrightStaysOnThePageWithALargerFont()
+        {
+            string path = Path.ChangeExtension(DbPath, ".pdf");
+            var doc = new Document(PageSize.A4);
+            using (var fs = new FileStream(path, FileMode.Create))
+            {
+                PdfWriter.GetInstance(doc, fs).PageEvent = new pdfEvents { headerTitle = "選手権 検索", footerTitle = "高校野球データベース", fnt = new Font(font, 12) };
+                doc.Open();
+                doc.Add(new Paragraph(" "));
+                doc.Close();
+            }
+
+            // 著作権表示の行を書く直前のテキスト行列 (Tm) の y
+            var reader = new PdfReader(path);
+            var parser = new PdfContentParser(new PrTokeniser(reader.GetPageContent(1)));
+            var operands = new List<PdfObject>();
+            float y = 0, copyright = -1;
+            while (parser.Parse(operands).Count > 0)
+            {
+                string op = operands[operands.Count - 1].ToString();
+                if (op == "Tm") y = ((PdfNumber)operands[5]).FloatValue;
+                if (op == "Tj" && BitConverter.ToString(((PdfString)operands[0]).GetBytes()).Replace("-", "").StartsWith(Encode("© Copyright"))) copyright = y;
+            }
+            reader.Close();
+            File.Delete(path);
+            Assert.InRange(copyright, 0, PageSize.A4.Height);
         }
     }
 }
